@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Object here is UnityEngine.Object, because System is not imported.
+/// </summary>
+public class mList : List<Object> {
+   	
+}
