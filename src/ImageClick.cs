@@ -14,7 +14,7 @@ public class ImageClick : MonoBehaviour, IPointerDownHandler, IPointerClickHandl
     public IAction actionDown;
     public IAction actionUp;
     public string subName;
-    public Image image;
+    public UnityEngine.UI.Image image;
     public RectTransform rect;
     public Sprite spr;
     public Sprite sprClick;

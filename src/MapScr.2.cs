@@ -1395,6 +1395,12 @@ public partial class MapScr : MyScreen
 					break;
 				}
 			}
+			if (GameCanvas.isPoint(MapScr.xShopItem + MapScr.wShopItem - 14 - 10, MapScr.yShopItem + MapScr.hShopItem - 14 - 10, 20, 20, 0))
+			{
+				GameCanvas.isPointerClick[0] = false;
+				MapScr.isKeyBuyScr = true;
+				MapScr.indexRestore = 1;
+			}
 			if (!GameCanvas.isPoint(MapScr.xShopItem, MapScr.yShopItem, MapScr.wShopItem, MapScr.hShopItem, 0))
 			{
 				MapScr.isCLoseShopItem = true;
