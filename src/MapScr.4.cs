@@ -710,7 +710,7 @@ public partial class MapScr : MyScreen
 
     private static bool hitsChar(int x, int y)
     {
-        return !charHidden() && abs(x - cx) < 8 && y > cy - ch && y < cy;
+        return !charHidden() && abs(x - cx) < 8 && y >= cy - ch && y <= cy;
     }
 
     private static bool outOfView(int x, int y)

@@ -118,6 +118,7 @@ public partial class MapScr : MyScreen
             case CS_RUN:
                 mtSCRun = true;
                 mtSCRunX = cs[4];
+                mtAct[0] = 0;
                 break;
             case CS_END:
                 trigger = false;

@@ -184,11 +184,11 @@ public partial class MapScr : MyScreen
                         MapScr.njP2[i] = MapScr.cx;
                         if (MapScr.njXL[i] < MapScr.cx)
                         {
-                            MapScr.njP2[i] -= 80;
+                            MapScr.njP2[i] += 80;
                         }
                         else
                         {
-                            MapScr.njP2[i] += 80;
+                            MapScr.njP2[i] -= 80;
                         }
                         MapScr.njP1[i] = 0;
                         // Direction is taken relative to the player after the 80-pixel shift, so

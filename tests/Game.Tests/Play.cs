@@ -76,6 +76,13 @@ static class Play
         Untouch();
     }
 
+    /// <summary>Whether the next frame shows a message starting with this text, wrapped or not.</summary>
+    public static bool Shown(string text)
+    {
+        Frames(1);
+        return GUI.log.Exists(line => line.StartsWith("Label") && line.Contains(" " + text.Substring(0, System.Math.Min(12, text.Length))));
+    }
+
     public static bool Drawn(string text)
     {
         return GUI.log.Exists(line => line.StartsWith("Label") && line.EndsWith(" " + text));
