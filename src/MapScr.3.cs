@@ -167,8 +167,8 @@ public partial class MapScr : MyScreen
     }
 
     /// <summary>
-    /// One tick of play: the game keys, the cut-scene, then, unless a dialogue waits, the story,
-    /// the player, the enemies and bosses, projectiles, effects and the camera.
+    /// One tick of play: the game keys, the cut-scene, the story's next step once no cut-scene
+    /// runs, the player, the enemies and bosses, projectiles, effects and the camera.
     /// </summary>
     private void updateGame()
     {
@@ -202,11 +202,9 @@ public partial class MapScr : MyScreen
             resetAction();
         if (cutScreen)
             updateCS();
-        if (showDlg)
-            return;
         if (trigger && triggerStep >= triggerActivateTypes[currentTrigger].Length)
             trigger = false;
-        if (!cutScreen)
+        if (!cutScreen && !showDlg)
             updateTrigger();
         updateChar();
         updateNj();
