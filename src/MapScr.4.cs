@@ -9,9 +9,9 @@ public partial class MapScr : MyScreen
     // 14 underground; water and bike states are not entered on these maps.
     public const int HURT = 9;
     public static int cx, cy, ch = 24, cdir = 1, cact = 1, cvx, cvy, cp1;
-    public static int cHP = 100, cMP = 60, cmaxHP = 100, cmaxMP = 60;
+    public static int cHP, cMP, cmaxHP, cmaxMP;
     public static int cspeed = 4, cBonusSpeed, cwspeed = 3, cbspeed = 6, cuwspeed = 2, cjump = 11;
-    public static int cgold = 300, cweapon = -1, clevel = 1;
+    public static int cgold, cweapon, clevel;
     public static bool isPhiTieu, goldX2;
     public static int gongTime, tanHinhTime;
     public const int GONG_MP = 30, TANHINH_MP = 20;

@@ -46,7 +46,7 @@ public partial class MapScr : MyScreen
 
     // Item screen and shop.
     public static int xShopItem, yShopItem, wShopItem, hShopItem, wButton = 62, hButton = 17;
-    public static int[] isitemCount = { 2, 1, 0, 2, 1, 0 };
+    public static int[] isitemCount;
     public static int[] isitemRestore = { 30, 60, 100, 20, 40, 60 };
     public static int[] isborderColor = { 0xffffff, 0xffff80, 0xffff00, 0xff8000 };
     public static int isborderIndex = -1, isselected;

@@ -18,7 +18,7 @@ public class MySound
 
     public static void playSound(int index, float volume)
     {
-        if (isSound && source != null && clips[index] != null)
+        if (isSound && clips[index] != null)
             source.PlayOneShot(clips[index], volume);
     }
 }

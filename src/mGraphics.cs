@@ -15,7 +15,7 @@ public class mGraphics
 
     public void setColor(int rgb)
     {
-        color = new Color(((rgb >> 16) & 0xFF) / 255f, ((rgb >> 8) & 0xFF) / 255f, (rgb & 0xFF) / 255f);
+        color = MyFont.getColor(rgb);
     }
 
     public void fillRect(int x, int y, int w, int h)

@@ -97,7 +97,13 @@ namespace UnityEngine
         /// <summary>The colour as #rrggbb, the form the draw log prints.</summary>
         public string ToHex()
         {
-            return "#" + ((int)Math.Round(r * 255)).ToString("x2") + ((int)Math.Round(g * 255)).ToString("x2") + ((int)Math.Round(b * 255)).ToString("x2");
+            return "#" + channel(r) + channel(g) + channel(b);
+        }
+
+        // 256 steps a channel, so a colour made as a byte divided by 256 reads back as that byte.
+        static string channel(float v)
+        {
+            return Math.Min(255, (int)(v * 256)).ToString("x2");
         }
     }
 

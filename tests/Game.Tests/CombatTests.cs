@@ -190,7 +190,6 @@ public class CombatTests
     {
         OnMap(0);
         MapScr.njCount = 1;
-        MapScr.njAct[0] = 5;
         MapScr.njXL[0] = MapScr.cx + 60;
         MapScr.njAct[0] = 3;
         Play.Key(KeyCode.Alpha1);
