@@ -764,6 +764,7 @@ public partial class MapScr : MyScreen
 
     public static void setCurrent()
     {
+        MapScr.loadMenuScr();
     }
 
     /// <summary>
@@ -1296,9 +1297,7 @@ public partial class MapScr : MyScreen
 			if(GameCanvas.isPointerJustRelease[0])
 			{
 				GameCanvas.isPointerJustRelease[0] = false;
-				// This clears the buy-screen flag, not isKeyItemScr, so the item-screen press
-				// state stays set after release.
-				MapScr.isKeyBuyScr = false;
+				MapScr.isKeyItemScr = false;
 				if(MapScr.indexItemscrOK == 1)
 				{
 					MapScr.indexItemscrOK = 0;
@@ -1492,6 +1491,7 @@ public partial class MapScr : MyScreen
         // Each handler unsubscribes itself so that repeated restores do not stack duplicate
         // callbacks.
         UM_InAppPurchaseManager.Client.OnRestoreFinished -= OnRestoreFinished1;
+        UM_InAppPurchaseManager.Client.OnPurchaseFinished -= OnPurchaseFlowFinishedAction1;
         isRestore = false;
         WaitingDlg.gI().close();
     }

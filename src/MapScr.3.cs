@@ -204,7 +204,7 @@ public partial class MapScr : MyScreen
             updateCS();
         if (trigger && triggerStep >= triggerActivateTypes[currentTrigger].Length)
             trigger = false;
-        if (!cutScreen && !showDlg)
+        if (!cutScreen && !showDlg && inGame())
             updateTrigger();
         updateChar();
         updateNj();

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -183,7 +184,7 @@ public partial class MapScr : MyScreen
 
     private static bool onGround()
     {
-        return tileTypeAt(cx, cy + 1, 2);
+        return tileTypeAt(Math.Min(cx, pxw - 1), cy + 1, 2);
     }
 
     /// <summary>Whether a left or right move is held, by key or on the pad.</summary>
@@ -259,7 +260,7 @@ public partial class MapScr : MyScreen
         if (cvy < 12)
             cvy++;
         int ny = cy + cvy;
-        if (cvy > 0 && tileTypeAt(cx, ny, 2) && tileYofPixel(ny) >= cy)
+        if (cvy > 0 && tileTypeAt(Math.Min(cx, pxw - 1), ny, 2) && tileYofPixel(ny) >= cy)
         {
             cy = tileYofPixel(ny);
             cvy = 0;

@@ -8,13 +8,14 @@ public partial class MapScr : MyScreen
     // One trigger chain a map. Activation types: 1 the player passes x para1; 2 at once; 4 the
     // player leaves the screen on the right; 5 the pig is dead; 6 the player stands on row para2
     // just left of x para1; 7 the sea boss has sunk; 8 the TN boss's HP is under 10; 9 the sumo
-    // boss is dead.
+    // boss is dead. Each chain begins with an at-once step, since initialize() runs the first
+    // step before start() places the player.
     public static bool trigger;
     public static int currentTrigger, triggerStep;
-    public static int[][] triggerActivateTypes = { new int[] { 2, 1, 4 }, new int[] { 2, 6, 5 }, new int[] { 2, 7 }, new int[] { 1, 2, 8, 2, 4 }, new int[] { 2, 9 } };
-    public static int[][] triggerPara1s = { new int[] { 0, 240, 0 }, new int[] { 0, 400, 0 }, new int[] { 0, 0 }, new int[] { 160, 0, 0, 0, 0 }, new int[] { 0, 0 } };
-    public static int[][] triggerPara2s = { new int[] { 0, 0, 0 }, new int[] { 0, 192, 0 }, new int[] { 0, 0 }, new int[] { 0, 0, 0, 0, 0 }, new int[] { 0, 0 } };
-    public static int[][] triggerCSs = { new int[] { 0, 1, 2 }, new int[] { 3, 4, 5 }, new int[] { 6, 7 }, new int[] { 8, 9, 10, 11, 12 }, new int[] { 13, 14 } };
+    public static int[][] triggerActivateTypes = { new int[] { 2, 1, 4 }, new int[] { 2, 6, 5 }, new int[] { 2, 7 }, new int[] { 2, 1, 2, 8, 2, 4 }, new int[] { 2, 9 } };
+    public static int[][] triggerPara1s = { new int[] { 0, 240, 0 }, new int[] { 0, 400, 0 }, new int[] { 0, 0 }, new int[] { 0, 160, 0, 0, 0, 0 }, new int[] { 0, 0 } };
+    public static int[][] triggerPara2s = { new int[] { 0, 0, 0 }, new int[] { 0, 192, 0 }, new int[] { 0, 0 }, new int[] { 0, 0, 0, 0, 0, 0 }, new int[] { 0, 0 } };
+    public static int[][] triggerCSs = { new int[] { 0, 1, 2 }, new int[] { 3, 4, 5 }, new int[] { 6, 7 }, new int[] { 15, 8, 9, 10, 11, 12 }, new int[] { 13, 14 } };
 
     // Cut-scenes: { caption (CText.csTexts), dialogue (CText.CSDLG), goal shown after it
     // (CText.doEndDlgForChar), action, its parameter }; -1 for none.
@@ -35,7 +36,8 @@ public partial class MapScr : MyScreen
         new int[] { -1, -1, -1, CS_RUN, 2000 },
         new int[] { 4, -1, -1, CS_LOAD, 4 },
         new int[] { -1, 15, -1, CS_SHOW, SUMO },
-        new int[] { -1, 17, -1, CS_END, 0 } };
+        new int[] { -1, 17, -1, CS_END, 0 },
+        new int[] { -1, -1, -1, CS_NONE, 0 } };
     public const int CS_CAPTION_TIME = 60;
     public static int currentCS, csTime;
     public static bool cutScreen, showDlg, csWait;
@@ -62,6 +64,7 @@ public partial class MapScr : MyScreen
         triggerStep = 0;
         trigger = true;
         clevel = map + 1;
+        showDlg = cutScreen = csWait = false;
         initialize();
     }
 
@@ -270,7 +273,8 @@ public partial class MapScr : MyScreen
     /// <summary>Grants what the item's real price says: row 0 the count of potions after the "/".</summary>
     private static void OnPurchaseFlowFinishedAction1(UM_PurchaseResult result)
     {
-        UM_InAppPurchaseManager.Client.OnPurchaseFinished -= OnPurchaseFlowFinishedAction1;
+        if (!isRestore)
+            UM_InAppPurchaseManager.Client.OnPurchaseFinished -= OnPurchaseFlowFinishedAction1;
         WaitingDlg.gI().close();
         if (!result.isSuccess)
         {

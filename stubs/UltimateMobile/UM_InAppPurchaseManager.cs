@@ -58,7 +58,7 @@ public class UM_InAppPurchaseManager
     {
         later(() =>
         {
-            foreach (string id in owned.ToArray())
+            foreach (string id in paid ? owned.ToArray() : new string[0])
                 OnPurchaseFinished?.Invoke(new UM_PurchaseResult { isSuccess = true, product = id });
             OnRestoreFinished?.Invoke(new UM_BaseResult { IsSucceeded = true });
         });

@@ -134,6 +134,40 @@ public class ShopTests
     }
 
     [Fact]
+    public void EachPurchaseAndEachRestoredItemIsGrantedOnce()
+    {
+        FromPause(1);
+        int x = MapScr.xShopItem + MapScr.wShopItem - 14, y = MapScr.yShopItem + MapScr.hShopItem - 14;
+        int[] before = (int[])MapScr.isitemCount.Clone();
+        UM_InAppPurchaseManager.Client.SetPaid(true);
+        try
+        {
+            Play.Tap(x, y);
+            Play.Frames(3);
+            Play.Tap(x, y);
+            Play.Frames(3);
+            foreach (int k in new[] { 1, 4 })
+            {
+                MapScr.loadBuyScr();
+                Play.Tap(Slot(k), MapScr.yShopItem + 33);
+                Play.Tap(RightButton(), ButtonY());
+                Play.Frames(3);
+            }
+            Assert.Equal(before[1] + 40, MapScr.isitemCount[1]);
+            Assert.Equal(before[4] + 50, MapScr.isitemCount[4]);
+            MapScr.loadBuyScr();
+            Play.Tap(x, y);
+            Play.Frames(3);
+        }
+        finally
+        {
+            UM_InAppPurchaseManager.Client.SetPaid(false);
+        }
+        Assert.Equal(before[1] + 80, MapScr.isitemCount[1]);
+        Assert.Equal(before[4] + 100, MapScr.isitemCount[4]);
+    }
+
+    [Fact]
     public void TapOutsideClosesTheShop()
     {
         FromPause(1);

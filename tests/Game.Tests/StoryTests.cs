@@ -79,6 +79,42 @@ public class StoryTests
     }
 
     [Fact]
+    public void ArrivingOnTheTnMapShowsNothingUntilThePlayerWalksPastItsStep()
+    {
+        Play.NewGame();
+        MapScr.loadMap(2);
+        Play.SkipStory();
+        MapScr.njCount = 0;
+        MapScr.cx = 604;
+        MapScr.sbact = 5;
+        Play.Frames(1);
+        Play.SkipStory();
+        Assert.Equal(3, MapScr.currentMap);
+        Play.Frames(30);
+        Assert.False(MapScr.showDlg);
+        Assert.Equal(40, MapScr.cx);
+        Play.Key(KeyCode.RightArrow, 35);
+        Play.Frames(1);
+        Assert.True(MapScr.showDlg);
+        Assert.Equal(8, MapScr.currentCS);
+    }
+
+    [Fact]
+    public void DyingWithADialogueOpenRestartsWithOnlyTheNewCaption()
+    {
+        Play.NewGame();
+        Play.Frames(MapScr.CS_CAPTION_TIME);
+        Play.Tap(200, 120);
+        Assert.True(MapScr.showDlg);
+        MapScr.injureChar(MapScr.cHP, 1);
+        Play.Tap(200, 120);
+        Assert.False(MapScr.showDlg);
+        Assert.True(Play.Shown(CText.csTexts[0]));
+        Play.Tap(200, 120);
+        Assert.False(MapScr.showNotify);
+    }
+
+    [Fact]
     public void TnUnderTenHPLocksThenRunsAway()
     {
         Play.NewGame();
@@ -101,7 +137,7 @@ public class StoryTests
     }
 
     [Fact]
-    public void SumoDeathEndsTheStoryWithTheWinMessage()
+    public void SumoDeathEndsTheStoryWithTheWinMessageThenTheMenu()
     {
         Play.NewGame();
         MapScr.loadMap(4);
@@ -116,6 +152,10 @@ public class StoryTests
         Play.Frames(1);
         Assert.False(MapScr.trigger);
         Assert.Equal(0, MapScr.currentTrigger);
+        Assert.Equal(3, MapScr.scr);
+        Play.Key(KeyCode.Space);
+        Play.Frames(12);
+        Assert.True(Play.Drawn(CText.csTexts[0]));
     }
 
     [Fact]

@@ -70,6 +70,23 @@ public class WorldTests
     }
 
     [Fact]
+    public void ThePlayerStaysOnTheGroundAtTheMapsRightEdgeAndCanWalkBack()
+    {
+        Play.NewGame();
+        MapScr.loadMap(1);
+        Play.SkipStory();
+        MapScr.njCount = 0;
+        int y = MapScr.cy;
+        MapScr.cx = MapScr.pxw - 30;
+        Play.Key(KeyCode.RightArrow, 30);
+        Assert.Equal(MapScr.pxw + 8, MapScr.cx);
+        Assert.Equal(y, MapScr.cy);
+        Play.Key(KeyCode.LeftArrow, 30);
+        Assert.True(MapScr.cx < MapScr.pxw - 50);
+        Assert.Equal(y, MapScr.cy);
+    }
+
+    [Fact]
     public void AHurtKnocksBackAndAnotherHitWaitsUntilItEnds()
     {
         OnStartMap();
