@@ -91,10 +91,11 @@ public class ImageClick : MonoBehaviour, IPointerDownHandler, IPointerClickHandl
 		GameCanvas.clearKey ();
 		isClick = false;
         isUp = true;
+		this.eventData = null;
         if (image != null)
         {
 			if(colorClick.a == 0)
-				image.color = new Color(1f, 1f, 1f);
+				image.color = (colorMain == clDF) ? new Color(1f, 1f, 1f) : colorMain;
 			else
 				image.color = colorMain;
         }

@@ -1139,7 +1139,7 @@ public partial class MapScr : MyScreen
             }
             // Dragging the menu pointer out of the button cancels the press, so releasing there
             // does not open the pause screen.
-            if (GameCanvas.isPointerJustDown[i] && MapScr.indexMenu == 1 && i == MapScr.iMenu && !GameCanvas.isPoint(MapScr.xMenu - 25, MapScr.yMenu - 25, 50f, 50f, i))
+            if ((GameCanvas.isPointerDown[i] || GameCanvas.isPointerJustRelease[i]) && MapScr.indexMenu == 1 && i == MapScr.iMenu && !GameCanvas.isPoint(MapScr.xMenu - 25, MapScr.yMenu - 25, 50f, 50f, i))
             {
                 MapScr.indexMenu = 0;
             }

@@ -47,8 +47,8 @@ public class MyFont {
         try {
             while (true) {
                 // Grows s one character at a time until its measured width reaches lineWidth;
-                // count ends just past the last character added, so a line may overshoot the width
-                // by one character.
+                // count ends just past the last character added, and steps back onto it below when
+                // that character reached the width, so the line ends there.
                 while (this.getWidth(s, myfont, size) < (lineWidth)) {
                     s += (src[count]);
                     count++;
@@ -57,13 +57,15 @@ public class MyFont {
                     if (src[count] == '\n') {
                         break;
                     }
-                    // Clamps count to the last index so the slice below always ends on the final
-                    // character of src.
+                    // Clamps count to the last index so the slice below ends on the final character
+                    // of src, unless the width was already reached before it.
                     if (count >= end - 1) {
                         count = (end - 1);
                         break;
                     }
                 }
+                if (this.getWidth(s, myfont, size) >= lineWidth && count > start)
+                    count--;
                 // When the cut lands inside a word, walks count back to the last non-space
                 // character that precedes a space, so the word moves whole onto the next line.
                 if (count != end - 1 && src[count + 1] != ' ') {
@@ -102,11 +104,15 @@ public class MyFont {
                 start = count + 1;
 
                 // Skips the spaces after the break so the next line does not begin with them; it
-                // stops at end - 1 so the index stays in range.
+                // stops at end - 1 so the index stays in range, and a character left there makes
+                // the last line.
                 for (; start != end - 1 && src[start] == ' '; start++) ;
 
-                if (start == end - 1)
+                if (start == end - 1) {
+                    if (!char.IsWhiteSpace(src[start]))
+                        vResult.Add(src.Substring(start));
                     break;
+                }
                 count = start;
                 s = string.Empty;
             }
@@ -189,6 +195,8 @@ public class MyFont {
                         break;
                     }
                 }
+                if (getWidthFont(s, MyFont.fontTahoma, sizeFont) >= lineWidth && count > start)
+                    count--;
                 if (count != end - 1 && src[count + 1] != ' ') {
                     int index = count;
                     while (true) {
@@ -222,8 +230,11 @@ public class MyFont {
 
                 for (; start != end - 1 && src[start] == ' '; start++) ;
 
-                if (start == end - 1)
+                if (start == end - 1) {
+                    if (!char.IsWhiteSpace(src[start]))
+                        vResult.Add(src.Substring(start));
                     break;
+                }
                 count = start;
                 s = string.Empty;
             }

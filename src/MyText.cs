@@ -14,6 +14,11 @@ public class MyText {
 
     public void close() {
         GameObject.Destroy(trans.gameObject);
+        if (listBorder != null) {
+            for (int r = 0; r < listBorder.Length; r++) {
+                listBorder[r].close();
+            }
+        }
         text = null;
     }
     /// <summary>

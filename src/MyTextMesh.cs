@@ -84,7 +84,8 @@ public class MyTextMesh {
         
 
 		render = textMesh.GetComponent<Renderer>();
-		render.material = textMesh.font.material;
+		if (textMesh.font != null)
+			render.material = textMesh.font.material;
         
 		// Width and height come from the renderer bounds, in world units.
 		w = render.bounds.size.x ;

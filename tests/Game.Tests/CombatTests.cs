@@ -46,13 +46,15 @@ public class CombatTests
         Assert.True(HurtWithin(200, "#603000"));
     }
 
-    [Fact]
-    public void MeleeEnemyChargesAndStrikes()
+    [Theory]
+    [InlineData(450)]
+    [InlineData(580)]
+    public void MeleeEnemyChargesAndStrikesFromEitherSide(int playerX)
     {
         OnMap(0);
         MapScr.njCount = 2;
         MapScr.njAct[0] = 5;
-        MapScr.cx = 450;
+        MapScr.cx = playerX;
         Assert.True(HurtWithin(300));
         Assert.Equal(MapScr.cmaxHP - MapScr.NJDAM[2], MapScr.cHP);
     }

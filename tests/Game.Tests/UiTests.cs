@@ -53,6 +53,9 @@ public class UiTests
         Assert.Equal(lines, new MyFont().splitStrInLine(text, 120, MyFont.fontTahoma, 12));
         Assert.Equal(new[] { "Okay" }, MyFont.splitStrInLine("Okay", 10, 12));
         Assert.Equal(new[] { "one", "two" }, MyFont.splitStrInLine("one\ntwo", 300, 12));
+        // A last line of one character is kept.
+        Assert.Equal(new[] { "aaaa bbbbb", "c" }, MyFont.splitStrInLine("aaaa bbbbb c", 60, 12));
+        Assert.Equal(new[] { "aaaa bbbbb", "c" }, new MyFont().splitStrInLine("aaaa bbbbb c", 60, MyFont.fontTahoma, 12));
         Assert.Equal(255 / 256f, MyFont.getColor(0x12FF80).g);
     }
 
@@ -86,6 +89,10 @@ public class UiTests
         Assert.Equal(new Vector2(20, -42), t.listBorder[3].trans.anchoredPosition);
         t.setActive(false);
         Assert.False(t.listBorder[3].trans.gameObject.activeSelf);
+        t.setActive(true);
+        Text border = t.listBorder[3].text;
+        t.close();
+        Assert.DoesNotContain(border, Object.FindObjectsOfType<Text>());
     }
 
     [Fact]
@@ -106,6 +113,7 @@ public class UiTests
         Assert.Equal("Hello", mesh.renderBg[7].GetComponent<TextMesh>().text);
         mesh.setOrder(3);
         Assert.Equal(2, mesh.renderBg[0].sortingOrder);
+        Assert.Null(new MyTextMesh(new GameObject("bg"), "Hi", 0).renderBg);
     }
 
     class Count : IAction
@@ -124,6 +132,8 @@ public class UiTests
         GameObject go = new GameObject("button");
         ImageClick click = go.AddComponent<ImageClick>();
         click.image = go.AddComponent<UnityEngine.UI.Image>();
+        Color tint = new Color(1f, 0.5f, 0.5f);
+        click.image.color = tint;
         Count down = new Count(), up = new Count(), tap = new Count();
         click.actionDown = down;
         click.actionUp = up;
@@ -140,9 +150,12 @@ public class UiTests
         Assert.Equal(-5f, click.disY);
         click.OnPointerClick(ev);
         click.OnPointerUp(ev);
-        Assert.Equal(Color.white, click.image.color);
+        Assert.Equal(tint, click.image.color);
         Assert.True(GameCanvas.enableTouch);
         Assert.Equal(1, down.n + up.n + tap.n - 2);
+        click.OnPointerDown(ev);
+        Assert.Equal(new Color(0.8f, 0.8f, 0.8f), click.image.color);
+        click.OnPointerUp(ev);
         Object.Destroy(go);
     }
 }
