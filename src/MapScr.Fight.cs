@@ -621,7 +621,7 @@ public partial class MapScr : MyScreen
         njAct[i] = njShoots(i) ? 4 : 6;
     }
 
-    public static void checkCharInNJAttakRange(int i)
+    public static void checkCharInNJAttackRange(int i)
     {
         if (charHidden() || abs(cy - njYL[i]) > 20 || abs(cx - njXL[i]) > (njShoots(i) ? 140 : 30))
             return;
@@ -638,7 +638,7 @@ public partial class MapScr : MyScreen
     }
 
     /// <summary>The pig charges through the player when it is near and on its level.</summary>
-    public static void pingBozzAttackChar()
+    public static void pigBozzAttackChar()
     {
         if (charHidden() || abs(cy - pigBozzY) > 30 || abs(cx - pigBozzX) > 160)
             return;

@@ -290,7 +290,7 @@ public partial class MapScr : MyScreen
         g.setColor(0xffffff);
         g.drawString(CText.isitemName[isselected], xShopItem + 8, yShopItem + 54, mGraphics.LEFT | mGraphics.TOP);
         g.drawString(CText.paintItemScr[3] + isitemCount[isselected], xShopItem + 8, yShopItem + 70, mGraphics.LEFT | mGraphics.TOP);
-        paintTextButton(g, xShopItem + wShopItem / 2 - wButton - 5, CText.paintItemScr[0], indexItemscrOK == 1);
+        paintTextButton(g, xShopItem + wShopItem / 2 - wButton - 5, CText.paintItemScr[0], indexItemScrOK == 1);
         paintTextButton(g, xShopItem + wShopItem / 2 + 5, CText.paintItemScr[1], indexItemScrClose == 1);
     }
 

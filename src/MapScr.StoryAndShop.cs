@@ -52,8 +52,8 @@ public partial class MapScr : MyScreen
     public static int[] isitemRestore = { 30, 60, 100, 20, 40, 60 };
     public static int[] isborderColor = { 0xffffff, 0xffff80, 0xffff00, 0xff8000 };
     public static int isborderIndex = -1, isselected;
-    public static bool isKeyItemScr, isKeyBuyScr, isCLoseShopItem, isRestore;
-    public static int indexItemscrOK, indexItemScrClose, indexShopItemOk, indexShopItemClose, indexRestore;
+    public static bool isKeyItemScr, isKeyBuyScr, isCloseShopItem, isRestore;
+    public static int indexItemScrOK, indexItemScrClose, indexShopItemOk, indexShopItemClose, indexRestore;
     public static int bsselectedRow, bsselected;
     public static readonly int[][] BS_PRICE = { new int[] { 50, 100, 180, 50, 100, 180 }, new int[] { 300, 800, 1500, 2500, 1000 } };
 
@@ -186,7 +186,7 @@ public partial class MapScr : MyScreen
     public static void freeItemScr()
     {
         isKeyItemScr = false;
-        indexItemscrOK = indexItemScrClose = 0;
+        indexItemScrOK = indexItemScrClose = 0;
         isborderIndex = -1;
     }
 
@@ -207,7 +207,7 @@ public partial class MapScr : MyScreen
 
     public static void freeBuyScr()
     {
-        isKeyBuyScr = isCLoseShopItem = false;
+        isKeyBuyScr = isCloseShopItem = false;
         indexShopItemOk = indexShopItemClose = indexRestore = 0;
     }
 

@@ -1249,7 +1249,7 @@ public partial class MapScr : MyScreen
 			{
 				GameCanvas.isPointerClick[0] = false;
 				MapScr.isKeyItemScr = true;
-				MapScr.indexItemscrOK = 1;
+				MapScr.indexItemScrOK = 1;
 			}
 			else
 			if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2+5,MapScr.yShopItem+MapScr.hShopItem+2,MapScr.wButton,MapScr.hButton,0))
@@ -1285,9 +1285,9 @@ public partial class MapScr : MyScreen
 		{
 			if(GameCanvas.isPointerDown[0])
 			{
-				if (MapScr.indexItemscrOK == 1 && !GameCanvas.isPoint(MapScr.xShopItem + MapScr.wShopItem / 2 - MapScr.wButton - 5, MapScr.yShopItem + MapScr.hShopItem + 2, MapScr.wButton, MapScr.hButton, 0))
+				if (MapScr.indexItemScrOK == 1 && !GameCanvas.isPoint(MapScr.xShopItem + MapScr.wShopItem / 2 - MapScr.wButton - 5, MapScr.yShopItem + MapScr.hShopItem + 2, MapScr.wButton, MapScr.hButton, 0))
 				{
-					MapScr.indexItemscrOK = 0;
+					MapScr.indexItemScrOK = 0;
 				}
 				if (MapScr.indexItemScrClose == 1 && !GameCanvas.isPoint(MapScr.xShopItem + MapScr.wShopItem / 2 + 5, MapScr.yShopItem + MapScr.hShopItem + 2, MapScr.wButton, MapScr.hButton, 0))
 				{
@@ -1298,9 +1298,9 @@ public partial class MapScr : MyScreen
 			{
 				GameCanvas.isPointerJustRelease[0] = false;
 				MapScr.isKeyItemScr = false;
-				if(MapScr.indexItemscrOK == 1)
+				if(MapScr.indexItemScrOK == 1)
 				{
-					MapScr.indexItemscrOK = 0;
+					MapScr.indexItemScrOK = 0;
 					// Using an item needs a count above 0. Restoring is capped at the maximum, and
 					// nothing is added when the value is already full.
 					if(MapScr.isitemCount[MapScr.isselected] > 0)
@@ -1402,7 +1402,7 @@ public partial class MapScr : MyScreen
 			}
 			if (!GameCanvas.isPoint(MapScr.xShopItem, MapScr.yShopItem, MapScr.wShopItem, MapScr.hShopItem, 0))
 			{
-				MapScr.isCLoseShopItem = true;
+				MapScr.isCloseShopItem = true;
 				GameCanvas.isPointerClick[0] = false;
 			}
 		}
@@ -1457,7 +1457,7 @@ public partial class MapScr : MyScreen
 			if(GameCanvas.isPointerJustRelease[0])
 			{
 				GameCanvas.isPointerJustRelease[0] = false;
-				if (MapScr.isCLoseShopItem)
+				if (MapScr.isCloseShopItem)
 				{
 					MapScr.freeBuyScr();
 					GameCanvas.clearKeyPressed();
@@ -1467,7 +1467,7 @@ public partial class MapScr : MyScreen
 					MapScr.scr = 1;
 					MapScr.paintCmdBar = true;
 				}
-				MapScr.isCLoseShopItem = false;
+				MapScr.isCloseShopItem = false;
 			}
     }
 

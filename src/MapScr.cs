@@ -73,7 +73,7 @@ public partial class MapScr : MyScreen
                     if (GameCanvas.gameTick % 30 == 28)
                     {
                         MapScr.checkCharInNJSeeRange(i);
-                        MapScr.checkCharInNJAttakRange(i);
+                        MapScr.checkCharInNJAttackRange(i);
                     }
                     break;
 
@@ -84,7 +84,7 @@ public partial class MapScr : MyScreen
                     {
                         MapScr.njP1[i] = (MapScr.njP2[i] = 0);
                         MapScr.njAct[i] = 3;
-                        MapScr.checkCharInNJAttakRange(i);
+                        MapScr.checkCharInNJAttackRange(i);
                         break;
                     }
                     MapScr.njXL[i] += MapScr.njVxL[i];
@@ -321,7 +321,7 @@ public partial class MapScr : MyScreen
 				MapScr.pigBozzAct = 2;
 				if (GameCanvas.gameTick % 5 == 0)
 				{
-					MapScr.pingBozzAttackChar();
+					MapScr.pigBozzAttackChar();
 				}
 			}
 			MapScr.pigBozzF = 0;
@@ -333,7 +333,7 @@ public partial class MapScr : MyScreen
 		case 2:
 			if (GameCanvas.gameTick % 8 == 0)
 			{
-				MapScr.pingBozzAttackChar();
+				MapScr.pigBozzAttackChar();
 			}
 			// Flag 2 on the tile just ahead and below the feet marks ground; without it the boss
 			// stops instead of walking off a ledge.

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Holds a sprite with its position, size and an ID.
 /// </summary>
 public class MySprite {
-	public Sprite sprice;
+	public Sprite sprite;
 	public float  x;
 	public float  y;
 	public float  w;
