@@ -19,8 +19,8 @@ public class MyFont {
         GUIStyle myStyle = new GUIStyle();
         myStyle.font = font;
         myStyle.fontSize = size;
-        Vector2 textWidth = myStyle.CalcSize(new GUIContent(s));
-        return (int)(textWidth.x);
+        Vector2 textSize = myStyle.CalcSize(new GUIContent(s));
+        return (int)(textSize.x);
     }
 
     public string[] splitStrInLine(string src, int lineWidth, Font myfont, int size) {
@@ -92,12 +92,12 @@ public class MyFont {
                 }
                 // The slice includes index count, hence the +1; e.g. start 0 and count 9 gives a
                 // 10-character line.
-                string xx = src.Substring(start, count + 1 - start);
-                if (xx[0] == '\n')
-                    xx = xx.Substring(1, xx.Length - 1);
-                if (xx[xx.Length - 1] == '\n')
-                    xx = xx.Substring(0, xx.Length - 1);
-                vResult.Add(xx);
+                string line = src.Substring(start, count + 1 - start);
+                if (line[0] == '\n')
+                    line = line.Substring(1, line.Length - 1);
+                if (line[line.Length - 1] == '\n')
+                    line = line.Substring(0, line.Length - 1);
+                vResult.Add(line);
 
                 if (count == end - 1)
                     break;
@@ -116,8 +116,8 @@ public class MyFont {
                 count = start;
                 s = string.Empty;
             }
-        } catch (Exception e3) {
-            Debug.LogError("EXCEPTION WHEN REAL SPLIT " + src + "\nend=" + count + "\n" + e3.Message + "\n" + e3.StackTrace);
+        } catch (Exception e) {
+            Debug.LogError("EXCEPTION WHEN REAL SPLIT " + src + "\nend=" + count + "\n" + e.Message + "\n" + e.StackTrace);
             vResult.Add(src);
         }
         return vResult;
@@ -132,10 +132,10 @@ public class MyFont {
             GUIStyle myStyle = new GUIStyle();
             myStyle.font = myfont;
             myStyle.fontSize = size;
-            Vector2 textWidth = myStyle.CalcSize(new GUIContent(s));
-            return (int)(textWidth.x);
-        } catch (Exception e3) {
-            Debug.LogError("GET WIDTH OF " + s + " FAIL.\n" + e3.Message + "\n" + e3.StackTrace);
+            Vector2 textSize = myStyle.CalcSize(new GUIContent(s));
+            return (int)(textSize.x);
+        } catch (Exception e) {
+            Debug.LogError("GET WIDTH OF " + s + " FAIL.\n" + e.Message + "\n" + e.StackTrace);
             return 0;
         }
     }
@@ -217,12 +217,12 @@ public class MyFont {
                         count = index;
                     }
                 }
-                string xx = src.Substring(start, count + 1 - start);
-                if (xx[0] == '\n')
-                    xx = xx.Substring(1, xx.Length - 1);
-                if (xx[xx.Length - 1] == '\n')
-                    xx = xx.Substring(0, xx.Length - 1);
-                vResult.Add(xx);
+                string line = src.Substring(start, count + 1 - start);
+                if (line[0] == '\n')
+                    line = line.Substring(1, line.Length - 1);
+                if (line[line.Length - 1] == '\n')
+                    line = line.Substring(0, line.Length - 1);
+                vResult.Add(line);
 
                 if (count == end - 1)
                     break;
@@ -238,8 +238,8 @@ public class MyFont {
                 count = start;
                 s = string.Empty;
             }
-        } catch (Exception e3) {
-            Debug.LogError("EXCEPTION WHEN REAL SPLIT " + src + "\nend=" + count + "\n" + e3.Message + "\n" + e3.StackTrace);
+        } catch (Exception e) {
+            Debug.LogError("EXCEPTION WHEN REAL SPLIT " + src + "\nend=" + count + "\n" + e.Message + "\n" + e.StackTrace);
             vResult.Add(src);
         }
         return vResult;

@@ -101,11 +101,11 @@ public class MyText {
         text.color = color;
     }
 
-    public void setActive(bool isA) {
-        trans.gameObject.SetActive(isA);
+    public void setActive(bool isActive) {
+        trans.gameObject.SetActive(isActive);
         if (listBorder != null) {
             for (int r = 0; r < listBorder.Length; r++) {
-                listBorder[r].trans.gameObject.SetActive(isA);
+                listBorder[r].trans.gameObject.SetActive(isActive);
             }
         }
     }

@@ -163,10 +163,10 @@ public class MyTextMesh {
 
 
 		if (otherMeshRenderer != null) {
-			bool flag = resolutionDependant && (Screen.width > doubleResolution || Screen.height > doubleResolution);
+			bool highResolution = resolutionDependant && (Screen.width > doubleResolution || Screen.height > doubleResolution);
 			for (int i = 0; i < otherMeshRenderer.Length; i++) {
-				Vector3 value = offSet[i] * ((!flag) ? pixelSize : (2f * pixelSize));
-				transBg[i].transform.localPosition = value;
+				Vector3 outlineOffset = offSet[i] * ((!highResolution) ? pixelSize : (2f * pixelSize));
+				transBg[i].transform.localPosition = outlineOffset;
 
 			}
 		}
