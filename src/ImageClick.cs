@@ -85,8 +85,6 @@ public class ImageClick : MonoBehaviour, IPointerDownHandler, IPointerClickHandl
 
     public void OnPointerUp(PointerEventData eventData)
     {
-		Vector2 p = eventData.position;
-      
 		GameCanvas.enableTouch = true;
 		GameCanvas.clearKey ();
 		isClick = false;

@@ -309,7 +309,7 @@ public partial class MapScr : MyScreen
                     MapScr.mtP1[mate] = (MapScr.mtP2[mate] = 0);
                     MapScr.mtVx[mate] = (MapScr.mtVy[mate] = 0);
                     MapScr.mtY[mate] = MapScr.tileXofPixel(MapScr.mtY[mate]);
-                    MapScr.startDust(-1, MapScr.mtX[mate] - -8, MapScr.mtY[mate]);
+                    MapScr.startDust(-1, MapScr.mtX[mate] + 8, MapScr.mtY[mate]);
                     MapScr.startDust(1, MapScr.mtX[mate] - 8, MapScr.mtY[mate]);
                     // After landing, a player close by early in the cycle triggers a close attack.
                     // The check that follows can still override it with a run.
@@ -1264,14 +1264,14 @@ public partial class MapScr : MyScreen
 				int yIndex = 20;
 				for(int i = 0; i < 3; i ++)
 				{
-					if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 78,MapScr.yShopItem + yIndex,26-0,26-0,0))
+					if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 78,MapScr.yShopItem + yIndex,26,26,0))
 					{
 						GameCanvas.isPointerClick[0] = false;
 						MapScr.isKeyItemScr = true;
 						MapScr.isselected = i;
 						break;
 					}else
-					if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i,MapScr.yShopItem + yIndex,26-0,26-0,0))
+					if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i,MapScr.yShopItem + yIndex,26,26,0))
 					{
 						GameCanvas.isPointerClick[0] = false;
 						MapScr.isKeyItemScr = true;
@@ -1365,7 +1365,7 @@ public partial class MapScr : MyScreen
 			int yIndex = 20;
 			for(int i = 0; i < 3; i ++)
 			{
-				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 78,MapScr.yShopItem + yIndex,26-0,26-0,0))
+				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 78,MapScr.yShopItem + yIndex,26,26,0))
 				{
 					GameCanvas.isPointerClick[0] = false;
 					MapScr.isKeyBuyScr = true;
@@ -1373,7 +1373,7 @@ public partial class MapScr : MyScreen
 					MapScr.bsselected = i;
 					break;
 				}else
-				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i,MapScr.yShopItem + yIndex,26-0,26-0,0))
+				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i,MapScr.yShopItem + yIndex,26,26,0))
 				{
 					GameCanvas.isPointerClick[0] = false;
 					MapScr.isKeyBuyScr = true;
@@ -1385,7 +1385,7 @@ public partial class MapScr : MyScreen
 			yIndex = 50;
 			for(int i = 0; i < 5; i ++)
 			{
-				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 65 ,MapScr.yShopItem + yIndex,26-0,26-0,0))
+				if(GameCanvas.isPoint(MapScr.xShopItem+MapScr.wShopItem/2 + 26*i - 65 ,MapScr.yShopItem + yIndex,26,26,0))
 				{
 					GameCanvas.isPointerClick[0] = false;
 					MapScr.isKeyBuyScr = true;

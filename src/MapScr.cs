@@ -7,7 +7,8 @@ public partial class MapScr : MyScreen
 {
     public static void updateNj()
     {
-        //this fields something related to some sort of npc animation or behavior updating
+        // Each enemy ninja by its state: 1 knocked back, 2 walk, 3 idle, 4 attack, 5 down until it
+        // respawns, 6 about to charge, 7 dash.
         for (int i = 0; i < MapScr.njCount; i++)
         {
             if (MapScr.njShowHP[i] > 0)
@@ -144,10 +145,9 @@ public partial class MapScr : MyScreen
                     // 3..13 hold the attack pose and frame 14 returns to idle.
                     if (MapScr.njP1[i] == 3)
                     {
-                        int typ = MapScr.njType[i];
                         // Types 0 and 4 shoot a fast arrow, 1 and 5 a slower powerful arrow, and
                         // 2, 3 and 6 strike in melee; other types only animate.
-                        switch (typ)
+                        switch (MapScr.njType[i])
                         {
                             case 0:
                             case 4:
