@@ -62,19 +62,19 @@ public class CText
     public static String close;
     public static String[] isitemName;
     public static String[] deleteData;
-    public static String[] inappCussess;
-    public static String[] inappCussessX2;
-    public static String[] inappCussessItem;
+    public static String[] inappSuccess;
+    public static String[] inappSuccessX2;
+    public static String[] inappSuccessItem;
     public static String gold;
     public static String loading;
     public static String thanhCong20Hit;
-    public static String inappCussessItemHP;
+    public static String inappSuccessItemHP;
     public static String[][] npcQuestOver;
     public static String NEXT_LEVEL;
     public static String STARTING_MAP;
     public static String ENEMY_COMING;
     public static String PLAY_TIME;
-    public static String GAME_COMLETED;
+    public static String GAME_COMPLETED;
     public static String PRESS_ANY_KEY;
     public static String YES;
     public static String NO;
@@ -192,11 +192,11 @@ public class CText
 	                new String[] {"You got my final Shuriken skill, no more skill for you...just go and training"} };
                 thanhCong20Hit = "Success 20 hit!";
                 // The two entries are separate lines. The second reads as a lead-in to an amount.
-                inappCussess = new String[] {"Top up successful, you","received "};
-                inappCussessItem = new String[] {"You bought successfully",""};
-                inappCussessX2 = new String[] { "you got 100% bonus",
+                inappSuccess = new String[] {"Top up successful, you","received "};
+                inappSuccessItem = new String[] {"You bought successfully",""};
+                inappSuccessX2 = new String[] { "you got 100% bonus",
     			"gold while hunting" };
-                inappCussessItemHP = "You bought ";
+                inappSuccessItemHP = "You bought ";
                 loading = "Loading";
                 gold = "Gold";
                 deleteData = new String[] { "Do you want to delete",
@@ -597,7 +597,7 @@ public class CText
                 STARTING_MAP = "Game will begin in ";
                 ENEMY_COMING = "Enemy is coming";
                 PLAY_TIME = "Play time ";
-                GAME_COMLETED = "Game completed :";
+                GAME_COMPLETED = "Game completed :";
                 PRESS_ANY_KEY = "PRESS ANY KEY";
                 YES = "YES";
                 NO = "NO";
@@ -1220,7 +1220,7 @@ public class CText
                 STARTING_MAP = "Trận chiến bắt đầu trong: ";
                 ENEMY_COMING = "Địch đang đến";
                 PLAY_TIME = "Thời gian chơi ";
-                GAME_COMLETED = "Đã hoàn thành :";
+                GAME_COMPLETED = "Đã hoàn thành :";
                 PRESS_ANY_KEY = "Nhấn phím bất kỳ";
                 YES = "Có";
                 NO = "Không";
@@ -1317,13 +1317,13 @@ public class CText
                 loading = "Xin chờ";
                 // The second line is empty here but holds "received " in English, so callers
                 // showing both lines get a blank line in Vietnamese.
-                inappCussess = new String[] { "Bạn nạp thành công",
+                inappSuccess = new String[] { "Bạn nạp thành công",
     			"" };
-                inappCussessItem = new String[] { "Bạn mua thành công",
+                inappSuccessItem = new String[] { "Bạn mua thành công",
     			"" };
-                inappCussessX2 = new String[] { "Bạn đã được x2 vàng",
+                inappSuccessX2 = new String[] { "Bạn đã được x2 vàng",
     			"khi đánh quái!" };
-                inappCussessItemHP = "Bạn đã mua ";
+                inappSuccessItemHP = "Bạn đã mua ";
                 price = "Giá: ";
                 break;
        }

@@ -287,10 +287,10 @@ public partial class MapScr : MyScreen
         {
             int count = int.Parse(CText.realPrice[0][index].Split('/')[1].Trim().Split(' ')[0]);
             grantItem(0, index, count);
-            showMessage(CText.inappCussessItemHP + count + " " + CText.isitemName[index]);
+            showMessage(CText.inappSuccessItemHP + count + " " + CText.isitemName[index]);
             return;
         }
         grantItem(row, index, 1);
-        showMessage(index < WEAPON_DAM.Length ? CText.inappCussessItem[0] : CText.inappCussessX2[0] + " " + CText.inappCussessX2[1]);
+        showMessage(index < WEAPON_DAM.Length ? CText.inappSuccessItem[0] : CText.inappSuccessX2[0] + " " + CText.inappSuccessX2[1]);
     }
 }
